@@ -512,5 +512,22 @@ namespace EvreMex
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void global::EvreMex.IGenericDevice.StartInstrumentEvents(
 			[global::System.Runtime.InteropServices.In] bool on);
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DataUpdateEventHandler DataUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_SatsUpdateEventHandler SatsUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_RefStationUpdateEventHandler RefStationUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_BatteryUpdateEventHandler BatteryUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_ModemResponseEventHandler ModemResponse;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_PacketEventHandler Packet;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NmeaOutputEventHandler NmeaOutput;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DatumRTCMParametersUpdateEventHandler DatumRTCMParametersUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DatumRTCMGridResidualsUpdateEventHandler DatumRTCMGridResidualsUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NtripErrorEventHandler NtripError;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSTiltDataUpdateEventHandler GPSTiltDataUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSReceiverFileListUpdateEventHandler GPSReceiverFileListUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSSessionListUpdateEventHandler GPSSessionListUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSDataLoggingInfoUpdateEventHandler GPSDataLoggingInfoUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSDataLoggingFileStreamEventHandler GPSDataLoggingFileStream;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GNSSConnectionUpdateEventHandler GNSSConnectionUpdate;
+		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NtripByteCountEventHandler NtripByteCount;
 	}
 }
