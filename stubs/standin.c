@@ -147,6 +147,10 @@ struct Obj {
     struct Ts *ts;
 };
 
+/* A device's serial number, which also names it in the device log. */
+#define SERIAL "%s-%05d"
+#define SERIAL_OF(o) ((o)->kind == K_GPS ? "GPS" : "TS"), 10000 + (o)->number
+
 static int same(const GUID *x, const GUID *y) { return memcmp(x, y, sizeof(GUID)) == 0; }
 
 static HRESULT notimpl(void) { return E_NOTIMPL; }
@@ -162,7 +166,7 @@ static HRESULT Release(Face *f)
     if (f != &o->face[F_CP])
         return --o->refs;
     if (--o->cp_refs == 0)
-        logline("ConnectionPointReleased");
+        logline("ConnectionPointReleased " SERIAL, SERIAL_OF(o));
     return o->cp_refs;
 }
 
@@ -303,8 +307,6 @@ struct Ts {
 #define SELF Obj *o = f->obj
 
 /* ---- IGenericDevice members, shared by both devices ---- */
-static const char *device_kind(Obj *o) { return o->kind == K_GPS ? "GPS" : "TS"; }
-
 static void fire_all(Obj *o);
 
 static HRESULT connect_with(Obj *o, const char *name, int flags, void *cb)
@@ -348,7 +350,7 @@ METHOD(GetSerial, BSTR *ret)
     char s[32];
     logline("GetSerial");
     CONNECTED(o);
-    snprintf(s, sizeof s, "%s-%05d", device_kind(o), 10000 + o->number);
+    snprintf(s, sizeof s, SERIAL, SERIAL_OF(o));
     *ret = bstr(s);
     return S_OK;
 }

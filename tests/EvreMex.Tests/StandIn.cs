@@ -10,11 +10,15 @@ using Xunit;
 
 namespace EvreMex.Tests
 {
-    /// <summary>The stand-in's device log: the lines written since this instance was made.</summary>
+    /// <summary>
+    /// The stand-in's device log: the lines written since this instance was made. Given a device's serial,
+    /// it leaves out the connection point releases of other devices, which the finalizer may run at any time.
+    /// </summary>
     sealed class DeviceLog
     {
         static readonly string path = Path.Combine(Path.GetTempPath(), "evremex-standin-" + Guid.NewGuid().ToString("N") + ".log");
         readonly long start;
+        readonly string device;
 
         static DeviceLog()
         {
@@ -22,9 +26,10 @@ namespace EvreMex.Tests
             Environment.SetEnvironmentVariable("EVREMEX_STANDIN_LOG", path);
         }
 
-        public DeviceLog()
+        public DeviceLog(string device = null)
         {
             start = new FileInfo(path).Length;
+            this.device = device;
         }
 
         public string[] Lines
@@ -34,7 +39,8 @@ namespace EvreMex.Tests
                 using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     stream.Seek(start, SeekOrigin.Begin);
-                    return new StreamReader(stream).ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    return new StreamReader(stream).ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                        .Where(line => device == null || !line.StartsWith("ConnectionPointReleased") || line.EndsWith(device)).ToArray();
                 }
             }
         }
