@@ -512,22 +512,39 @@ namespace EvreMex
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		extern void global::EvreMex.IGenericDevice.StartInstrumentEvents(
 			[global::System.Runtime.InteropServices.In] bool on);
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DataUpdateEventHandler DataUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_SatsUpdateEventHandler SatsUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_RefStationUpdateEventHandler RefStationUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_BatteryUpdateEventHandler BatteryUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_ModemResponseEventHandler ModemResponse;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_PacketEventHandler Packet;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NmeaOutputEventHandler NmeaOutput;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DatumRTCMParametersUpdateEventHandler DatumRTCMParametersUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_DatumRTCMGridResidualsUpdateEventHandler DatumRTCMGridResidualsUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NtripErrorEventHandler NtripError;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSTiltDataUpdateEventHandler GPSTiltDataUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSReceiverFileListUpdateEventHandler GPSReceiverFileListUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSSessionListUpdateEventHandler GPSSessionListUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSDataLoggingInfoUpdateEventHandler GPSDataLoggingInfoUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GPSDataLoggingFileStreamEventHandler GPSDataLoggingFileStream;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_GNSSConnectionUpdateEventHandler GNSSConnectionUpdate;
+		[method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern event global::EvreMex._IGPSInterfaceEvents_NtripByteCountEventHandler NtripByteCount;
 	}
 }

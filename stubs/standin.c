@@ -2006,10 +2006,8 @@ METHOD(GetPanoramaEstimate, int overlap, int size, int point_size, int zoom, int
 METHOD(StartPanorama, int overlap, int point_size, int64_t ha, int64_t va, void *cb)
 {
     SELF;
-    uint32_t pictures;
     logline("StartPanorama %d %d", overlap, point_size);
     CONNECTED(o);
-    panorama(overlap, o->ts->zoom_step, ha, va, &pictures);
     return progress(cb, PRT_Percentage);
 }
 
