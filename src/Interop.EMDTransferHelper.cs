@@ -29,6 +29,12 @@ namespace EvreMex {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ReConnect([In] DeviceConnectionFlags ConnectionFlags, [In, MarshalAs(UnmanagedType.Interface)] _IProgressReport Callback);
 
+        [DispId(1610678276)]
+        public virtual extern bool IsConnected {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetSerial();

@@ -15,6 +15,8 @@ namespace EvreMex
         void Disconnect();
         [MethodImpl(MethodImplOptions.InternalCall)]
         void ReConnect([In] DeviceConnectionFlags ConnectionFlags, [In, MarshalAs(UnmanagedType.Interface)] _IProgressReport Callback);
+        [DispId(1610678276)]
+        bool IsConnected { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetSerial();

@@ -10,6 +10,8 @@ namespace EvreMex
 		void RestartInstrument();
 		void Disconnect();
 		void ReConnect([In] DeviceConnectionFlags ConnectionFlags, [In, MarshalAs(UnmanagedType.Interface)] _IProgressReport Callback);
+		[DispId(1610678276)]
+		bool IsConnected { get; }
 		[return: MarshalAs(UnmanagedType.BStr)]
 		string GetSerial();
 		[return: MarshalAs(UnmanagedType.BStr)]

@@ -18,6 +18,12 @@ namespace EvreMex
 		public virtual extern void ReConnect(
 			[global::System.Runtime.InteropServices.In] global::EvreMex.DeviceConnectionFlags ConnectionFlags,
 			[global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)] global::EvreMex._IProgressReport Callback);
+		[global::System.Runtime.InteropServices.DispId(1610678276)]
+		public virtual extern bool IsConnected
+		{
+			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			get;
+		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
 		public virtual extern string GetSerial();

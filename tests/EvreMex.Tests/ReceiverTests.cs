@@ -24,6 +24,7 @@ namespace EvreMex.Tests
             var progress = new Progress();
             receiver.Connect(default(DeviceConnectionFlags), progress);
             Assert.Equal(new[] { "PRT_Percentage", "25", "50", "75", "100" }, progress.Reports);
+            Assert.True(receiver.IsConnected);
             Assert.StartsWith("GPS-", receiver.GetSerial());
             Assert.NotEmpty(receiver.GetFW());
             Assert.NotEmpty(receiver.GetType());

@@ -30,6 +30,7 @@ namespace EvreMex.Tests
             var progress = new Progress();
             instrument.Connect(default(DeviceConnectionFlags), progress);
             Assert.Equal(new[] { "PRT_Percentage", "25", "50", "75", "100" }, progress.Reports);
+            Assert.True(instrument.IsConnected);
             Assert.StartsWith("TS-", instrument.GetSerial());
             Assert.NotEmpty(instrument.GetFW());
             Assert.NotEmpty(instrument.GetType());
