@@ -1,3 +1,6 @@
+using System;
+using System.Runtime.InteropServices;
+
 namespace EvreMex
 {
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=8)]
@@ -315,17 +318,6 @@ namespace EvreMex
         SecureRTK_KeyInUse = 3,
     }
     
-    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.Guid("B150460B-3613-4528-8E0B-6E8C9FAA4104")]
-    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class SurveyToolsServerClass : ISurveyToolsServer, SurveyToolsServer
-    {
-        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern DeviceManager GetDeviceManager();
-    }
-    
     public enum TSActiveSearchType
     {
         TSAST_Default = 0,
@@ -531,5 +523,120 @@ namespace EvreMex
         TILT_Unknown = 4,
         TILT_NeedsCheck = 5,
         TILT_NeedsCalibration = 6,
+    }
+    
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    [ComConversionLoss]
+    public struct TotalStationRS232Data
+    {
+        public short BufLen;
+        [ComConversionLoss]
+        public IntPtr Buffer;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct TotalStationSearchUpdate
+    {
+        public int Measurement;
+        public int Ready;
+        public TSSearchResult Result;
+        public int TargetNumber;
+        public int TargetId;
+        public double SD;
+        public double Hz;
+        public double V;
+        public int Status;
+        public int CurrentPass;
+        public int TotalPasses;
+        public int CurrentStep;
+        public int TotalSteps;
+        public uint PotentialTargets;
+        public uint MeasuredTargets;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    public struct TotalStationUpdate
+    {
+        public double SD;
+        public double Hz;
+        public double V;
+        public int BatteryLevel;
+        public int RadioBatteryLevel;
+        public double TiltX;
+        public double TiltY;
+        public double EDMAccuracy;
+        public double EDMAccuracyPPM;
+        public double EDMAccuracyResult;
+        public double AngleAccuracyHA;
+        public double AngleAccuracyVA;
+        public double Pressure;
+        public double HACorrection;
+        public double VACorrection;
+        public double EDMStandardDeviation;
+        public TiltState TiltState;
+        public TotalStationUpdateFlags Available;
+        public PowerSourceInstrument PowerSource;
+        public int EventCounter;
+        public int TargetLocked;
+        public TSGreenHighPowerLaserState GplState;
+        public int Camera;
+        public int VideoQuality;
+        public int LinkQuality;
+        public double TimeStamp;
+        public TSCurrentAction Action;
+    }
+
+    public enum TotalStationUpdateFlags
+    {
+        TSUF_None = 0,
+        TSUF_SD = 1,
+        TSUF_Hz = 2,
+        TSUF_V = 4,
+        TSUF_Battery = 8,
+        TSUF_Tilt = 16, // 0x00000010
+        TSUF_Hz_Measurement = 32, // 0x00000020
+        TSUF_V_Measurement = 64, // 0x00000040
+        TSUF_TwoFace_Mean = 128, // 0x00000080
+        TSUF_TwoFace_Mean_Coll_Over_limit = 256, // 0x00000100
+        TSUF_CollimationError_Correction = 512, // 0x00000200
+        TSUF_Prism_Correction = 1024, // 0x00000400
+        TSUF_Invalid_DRRange = 2048, // 0x00000800
+        TSUF_Invalid_StandardDeviation = 4096, // 0x00001000
+        TSUF_Invalid_TargetLost = 8192, // 0x00002000
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct TotalStationUserUpdate
+    {
+        public TSButtonEvent Type;
+        public TSButtonAction Action;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 8)]
+    [ComConversionLoss]
+    public struct VideoFrameUpdate
+    {
+        public int BufLen;
+        [ComConversionLoss]
+        public IntPtr Buffer;
+    }
+
+    public enum VisionImageSize
+    {
+        VIS_UNKNOWN,
+        VIS_QXGA_2048_1536,
+        VIS_XGA_1024_768,
+        VIS_XGA4_512_384,
+        VIS_XGA16_256_192,
+        VIS_WVGA_752_480,
+        VIS_WVGA4_376_240,
+        VIS_WVGA16_184_120,
+    }
+
+    public enum WhiteBalance
+    {
+        WB_Daylight,
+        WB_Bulb,
+        WB_Neon,
     }
 }
