@@ -2,7 +2,7 @@ namespace EvreMex
 {
 	[global::System.Runtime.InteropServices.ComImport]
 	[global::System.Runtime.InteropServices.Guid("AB4DABF5-1390-441D-987D-35933EFDBAA9")]
-	[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+	[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[global::System.Runtime.InteropServices.ComSourceInterfaces("EvreMex._IGPSInterfaceEvents\0\0")]
 	public class GPSInterfaceClass : global::EvreMex.IGPSInterface, global::EvreMex.GPSInterface, global::EvreMex._IGPSInterfaceEvents_Event, global::EvreMex.IGenericDevice
 	{

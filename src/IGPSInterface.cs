@@ -4,7 +4,7 @@ namespace EvreMex
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("6D7D5403-D389-4D7E-96AB-6A47430BC5B2"), InterfaceType((short) 1)]
+    [ComImport, Guid("6D7D5403-D389-4D7E-96AB-6A47430BC5B2"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGPSInterface : IGenericDevice
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
