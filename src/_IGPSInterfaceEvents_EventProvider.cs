@@ -42,7 +42,7 @@ namespace EvreMex
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
             // Assigned only after a successful lookup, so a non-null m_ConnectionPoint is what
             // every add_ method treats as "already initialised".
-            m_ConnectionPoint = ((InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             // A new list each time, so a list nulled by a full teardown is never reused; helpers
             // from before the teardown are already gone because only an emptied list triggers it.
             m_aEventSinkHelpers = new ArrayList();

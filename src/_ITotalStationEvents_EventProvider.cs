@@ -15,7 +15,7 @@ namespace EvreMex
             InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             Guid tempGuid = new Guid(new byte[] { 0x05, 0x63, 0x6e, 0x30, 0x27, 0x50, 0x05, 0x48, 0x92, 0xb2, 0x19, 0x2a, 0x1e, 0x5e, 0x6a, 0xc9 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
