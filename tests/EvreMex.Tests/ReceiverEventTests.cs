@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EvreMex.Tests
 {
-    /// <summary>G18: the receiver's events through _IGPSInterfaceEvents_EventProvider and its sink helper.</summary>
+    /// <summary>The receiver's events through _IGPSInterfaceEvents_EventProvider and its sink helper.</summary>
     public class ReceiverEventTests
     {
         readonly GPSInterfaceClass gps = StandIn.ConnectedReceiver();
@@ -24,7 +24,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G18_EachHandlerGetsItsOwnEventOnceWithTheValuesSent()
+        public void EachHandlerGetsItsOwnEventOnceWithTheValuesSent()
         {
             var received = new List<string>();
             events.DataUpdate += (ref GPSUpdate data) => received.Add("DataUpdate");
@@ -58,7 +58,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G18_AHandlerAddedTwiceRunsTwiceAndEachRemoveStopsOne()
+        public void AHandlerAddedTwiceRunsTwiceAndEachRemoveStopsOne()
         {
             events.Packet += onPacket;
             events.Packet += onPacket;
@@ -73,7 +73,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G18_RemovingAHandlerNeverAddedOrNullChangesNothing()
+        public void RemovingAHandlerNeverAddedOrNullChangesNothing()
         {
             events.Packet += onPacket;
             events.Packet -= number => { };
@@ -85,7 +85,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G18_TheLastRemoveUnadvisesAndReleasesAndALaterAddAdvisesAgain()
+        public void TheLastRemoveUnadvisesAndReleasesAndALaterAddAdvisesAgain()
         {
             _IGPSInterfaceEvents_NtripByteCountEventHandler onCount = count => { };
             events.Packet += onPacket;
@@ -102,7 +102,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G18_DisposeUnadvisesEverySinkLeft()
+        public void DisposeUnadvisesEverySinkLeft()
         {
             events.Packet += onPacket;
             events.DataUpdate += (ref GPSUpdate data) => packets.Add(-1);

@@ -18,7 +18,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G1_ConnectWithProgressIdentifyAndDisconnect()
+        public void ConnectWithProgressIdentifyAndDisconnect()
         {
             var receiver = new GPSInterface();
             var progress = new Progress();
@@ -40,7 +40,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G1_ConnectCancelledByTheCallbackLeavesTheReceiverDisconnected()
+        public void ConnectCancelledByTheCallbackLeavesTheReceiverDisconnected()
         {
             var receiver = new GPSInterfaceClass();
             var progress = new Progress(cancelAt: 50);
@@ -50,7 +50,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G2_TrackingParametersComeBackAndTrackingCommandsAreLogged()
+        public void TrackingParametersComeBackAndTrackingCommandsAreLogged()
         {
             gps.SetTrackingParameters(12.5, 4.5, true, false, true, false, true, true, false);
             gps.GetTrackingParameters(out double elevation, out double pdop, out bool g, out bool r, out bool e, out bool c, out bool j, out bool l5, out bool l2c);
@@ -62,7 +62,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G3_RtkBaseAndRoverCommandsAreLoggedWithAllTheirArguments()
+        public void RtkBaseAndRoverCommandsAreLoggedWithAllTheirArguments()
         {
             gps.StartRTKBase(1, 38400, 8, 1, (GPSParity)2, (GPSFlowCtrl)1, 0, "00:11:22:33:44:55", 47.5, 8.25, 410.125, 1.5,
                 RTKFormat.RTKFMT_CMRX, 7, "BASE1", "CP", true);
@@ -79,7 +79,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G4_InternalRadioParametersScanAndBaudRates()
+        public void InternalRadioParametersScanAndBaudRates()
         {
             gps.SetInternalRadioParameters((GPS_RadioProtocol)2, 9600, (GPS_RadioSensitivity)1, (GPS_RadioScrambler)1, (GPS_RadioForwardErrorCorrection)1, 0.5);
             gps.GetInternalRadioParameters(out var protocol, out int speed, out var sensitivity, out var scrambler, out var correction, out double power);
@@ -100,7 +100,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G5_AntennaTypeSerialAndHeight()
+        public void AntennaTypeSerialAndHeight()
         {
             gps.SetAntennaType(42);
             Assert.Equal(42, gps.GetAntennaType());
@@ -111,7 +111,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G6_ModemCommandIsAnsweredAndGsmCommandsReportOrLog()
+        public void ModemCommandIsAnsweredAndGsmCommandsReportOrLog()
         {
             var responses = new List<string>();
             events.ModemResponse += (ref string data) => responses.Add(data);
@@ -131,7 +131,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G7_BluetoothConnectsOnlyToAScannedAddress()
+        public void BluetoothConnectsOnlyToAScannedAddress()
         {
             string[] found = gps.RxBtScan(null).Split(';');
             Assert.NotEmpty(found);
@@ -143,7 +143,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G8_NtripOverGprsStreamsAListedMountpointAndRefusesAnUnlistedOne()
+        public void NtripOverGprsStreamsAListedMountpointAndRefusesAnUnlistedOne()
         {
             var counts = new List<int>();
             var errors = new List<NTRIPErrorCode>();
@@ -167,7 +167,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G9_NtripOverTheInternetAndItsSettings()
+        public void NtripOverTheInternetAndItsSettings()
         {
             var counts = new List<int>();
             var errors = new List<NTRIPErrorCode>();
@@ -191,7 +191,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G10_GgaOutputCarriesTheUserPositionWithItsChecksum()
+        public void GgaOutputCarriesTheUserPositionWithItsChecksum()
         {
             var sentences = new List<string>();
             events.NmeaOutput += (ref string data) => sentences.Add(data);
@@ -209,7 +209,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G11_SecureRtkKeysAreNeverGood()
+        public void SecureRtkKeysAreNeverGood()
         {
             gps.SetSecureRTKUserAccessKey(1, "ABCD-EFGH", "Network key");
             gps.GetSecureRTKUserAccessKey(1, out _, out string description, out _, out var status, out _, out _);
@@ -220,7 +220,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G12_TiltAndMagnetometerSensors()
+        public void TiltAndMagnetometerSensors()
         {
             gps.SetSensorCalibrationMaxAge(30);
             gps.GetSensorStatus(out int age, out _, out _, out _);
@@ -237,13 +237,13 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G13_GnssCapabilities()
+        public void GnssCapabilitiesAreHandedOut()
         {
             Assert.NotNull(gps.GetGnssCapabilities());
         }
 
         [Fact]
-        public void G14_RtxStatusNamesTheSatelliteUntilStopped()
+        public void RtxStatusNamesTheSatelliteUntilStopped()
         {
             gps.StartRTX(643, true, 2020.0, 18);
             Assert.Equal(RTXOmniSTARStatus.OmniSTAR_Tracking, gps.GetRTXOmniSTARStatus(out int satellite, out _, out _));
@@ -255,7 +255,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G15_OptionKeysAreRefusedAndPowerOffDisconnects()
+        public void OptionKeysAreRefusedAndPowerOffDisconnects()
         {
             Assert.Throws<COMException>(() => gps.SetOptionKey("0123-4567-89AB"));
             gps.ResetReceiver();
@@ -265,7 +265,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G16_ReceiverFilesAreTransferredListedAndDeleted()
+        public void ReceiverFilesAreTransferredListedAndDeleted()
         {
             string destination = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".T02");
             var progress = new Progress();
@@ -282,7 +282,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void G17_LoggingSessions()
+        public void LoggingSessions()
         {
             int infos = 0, sessions = 0;
             events.GPSDataLoggingInfoUpdate += (ref GPSDataLoggingInfo data) => infos++;

@@ -6,7 +6,7 @@ namespace EvreMex.Tests
     public class ServerAndDeviceTests
     {
         [Fact]
-        public void S1_ServerHandsOutItsOneDeviceManager()
+        public void ServerHandsOutItsOneDeviceManager()
         {
             var server = new SurveyToolsServer();
             var manager = server.GetDeviceManager();
@@ -18,7 +18,7 @@ namespace EvreMex.Tests
         [Theory]
         [InlineData("GPS")]
         [InlineData("TS")]
-        public void D1_EitherDeviceRunsThroughIGenericDevice(string kind)
+        public void EitherDeviceRunsThroughIGenericDevice(string kind)
         {
             var log = new DeviceLog();
             IGenericDevice device = kind == "GPS" ? (IGenericDevice)new GPSInterfaceClass() : new TotalStationClass();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EvreMex.Tests
 {
-    /// <summary>T26: the total station's events through _ITotalStationEvents_EventProvider and its sink helper.</summary>
+    /// <summary>The total station's events through _ITotalStationEvents_EventProvider and its sink helper.</summary>
     public class TotalStationEventTests
     {
         readonly TotalStationClass station = StandIn.ConnectedStation();
@@ -24,7 +24,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T26_EachHandlerGetsItsOwnEventOnceWithTheValuesSent()
+        public void EachHandlerGetsItsOwnEventOnceWithTheValuesSent()
         {
             var received = new List<string>();
             events.Update += (ref TotalStationUpdate data) => received.Add(FormattableString.Invariant($"Update {data.Hz} {data.V} {data.SD} {data.Available}"));
@@ -47,7 +47,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T26_AHandlerAddedTwiceRunsTwiceAndEachRemoveStopsOne()
+        public void AHandlerAddedTwiceRunsTwiceAndEachRemoveStopsOne()
         {
             events.TSConnectionUpdate += onState;
             events.TSConnectionUpdate += onState;
@@ -62,7 +62,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T26_RemovingAHandlerNeverAddedOrNullChangesNothing()
+        public void RemovingAHandlerNeverAddedOrNullChangesNothing()
         {
             events.TSConnectionUpdate += onState;
             events.TSConnectionUpdate -= state => { };
@@ -74,7 +74,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T26_TheLastRemoveUnadvisesAndReleasesAndALaterAddAdvisesAgain()
+        public void TheLastRemoveUnadvisesAndReleasesAndALaterAddAdvisesAgain()
         {
             _ITotalStationEvents_UpdateEventHandler onUpdate = (ref TotalStationUpdate data) => { };
             events.TSConnectionUpdate += onState;
@@ -91,7 +91,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T26_DisposeUnadvisesEverySinkLeft()
+        public void DisposeUnadvisesEverySinkLeft()
         {
             events.TSConnectionUpdate += onState;
             events.Update += (ref TotalStationUpdate data) => states.Add((COMError)(-1));

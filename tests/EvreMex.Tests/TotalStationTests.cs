@@ -21,7 +21,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T1_ConnectWithProgressIdentifyAndDisconnect()
+        public void ConnectWithProgressIdentifyAndDisconnect()
         {
             var instrument = new TotalStation();
             var cancelled = new Progress(cancelAt: 25);
@@ -51,7 +51,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T2_TurnAndMeasure()
+        public void TurnAndMeasure()
         {
             station.TurnTo(1.25, 1.5);
             station.MeasureAnglesAndDistance(null);
@@ -75,7 +75,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T3_MeasurementSettingsComeBack()
+        public void MeasurementSettingsComeBack()
         {
             station.SetMeasurementMode(TSMeasurementMode.TSMM_Tracking);
             station.SetStandardDeviation(0.002);
@@ -95,7 +95,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T4_InstrumentSwitchesComeBack()
+        public void InstrumentSwitchesComeBack()
         {
             station.SetCompensator(true);
             station.SetDRMode(true);
@@ -118,7 +118,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T5_SearchFindsTheTargetAtThePointing()
+        public void SearchFindsTheTargetAtThePointing()
         {
             var found = new List<TotalStationSearchUpdate>();
             events.SearchUpdate += (ref TotalStationSearchUpdate data) => found.Add(data);
@@ -134,7 +134,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T6_FinelockAndAutolockMeasureAtTheirValues()
+        public void FinelockAndAutolockMeasureAtTheirValues()
         {
             station.MeasureFinelock(true, true, true, false, false, TSFinelockPrecisionMode.TSFinelockHigh, 0.25, 1.45, 18.5, 0.01);
             station.MeasureAutolockTarget(TSTargetType.TSTA_360PRISM, TSActiveSearchType.TSAST_Default, 1, true, false, true, false,
@@ -145,7 +145,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T7_JoystickCommandsAreLogged()
+        public void JoystickCommandsAreLogged()
         {
             station.StartJoystick(TSJoystickClick.TSJ_LEFT, TSJoystickSpeed.TSJS_3);
             station.StartJoystickEx(0.1, -0.2);
@@ -154,7 +154,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T8_AtmosphericCorrectionFollowsTheWeather()
+        public void AtmosphericCorrectionFollowsTheWeather()
         {
             station.SetWeather(12, 1013.25);
             double standard = station.ApplyAtmosphericCorrection(1000);
@@ -165,7 +165,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T9_StationingDetailsComeBack()
+        public void StationingDetailsComeBack()
         {
             var sent = new object[] { (sbyte)1, (sbyte)2, (sbyte)3, (short)456, "2026-12-18", "Field", "ST1", 100.5, 200.25, 300.125, "REF", 110.0, 210.0, 310.0, 0.75, 0.5, 1.6, 14.142, 1.0001, "2026-12-18", "10:30", 5 };
             station.SetStationingDetails((sbyte)sent[0], (sbyte)sent[1], (sbyte)sent[2], (short)sent[3], (string)sent[4], (string)sent[5], (string)sent[6],
@@ -178,7 +178,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T10_CollimationCalibrationFromBothFaces()
+        public void CollimationCalibrationFromBothFaces()
         {
             station.TurnTo(1.0, 1.5);
             station.CollimationErrorCalibrationStart();
@@ -202,7 +202,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T11_RadioSettingsComeBack()
+        public void RadioSettingsComeBack()
         {
             station.SetRadio(4, 12, 34);
             station.GetRadio(out int channel, out int address, out int remote);
@@ -212,7 +212,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T12_Rs232PortEchoesTheBytesSentUntilClosed()
+        public void Rs232PortEchoesTheBytesSentUntilClosed()
         {
             var received = new List<string>();
             events.RS232PortUpdate += (ref TotalStationRS232Data data) =>
@@ -229,7 +229,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T13_VideoFramesAndPhotos()
+        public void VideoFramesAndPhotos()
         {
             var frames = new List<byte[]>();
             var images = new List<ImageUpdate>();
@@ -258,7 +258,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T14_ZoomStepsUpToTheMaximum()
+        public void ZoomStepsUpToTheMaximum()
         {
             Assert.True(station.SupportZoom());
             int max = station.GetMaxZoomSteps();
@@ -270,7 +270,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T15_ScanningCoversTheAreaGiven()
+        public void ScanningCoversTheAreaGiven()
         {
             var scans = new List<ScanPoint[]>();
             events.ScanUpdate += (ref ScanningUpdate data) =>
@@ -299,7 +299,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T16_PanoramaEstimateAndProgress()
+        public void PanoramaEstimateAndProgress()
         {
             var ha = GCHandle.Alloc(new[] { 0.0, 1.0 }, GCHandleType.Pinned);
             var va = GCHandle.Alloc(new[] { 1.4, 1.7 }, GCHandleType.Pinned);
@@ -316,7 +316,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T17_CameraCalibrationsByIndex()
+        public void CameraCalibrationsByIndex()
         {
             station.GetNumberOfCameraCalibrations(out int number);
             Assert.True(number > 0);
@@ -328,7 +328,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T18_GreenLaser()
+        public void GreenLaser()
         {
             Assert.True(station.GreenHighPowerSupported());
             station.SetGreenHighPowerLaser(TSGreenHighPowerLaserMode.TSGPL_Mode_High);
@@ -337,7 +337,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T19_LinkChecks()
+        public void LinkChecks()
         {
             station.ReadyForCommand();
             station.CheckCommunicationQuality(512, 1000, false);
@@ -348,7 +348,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T20_WifiParametersComeBack()
+        public void WifiParametersComeBack()
         {
             station.SetWifiParameter(11, "SURVEY", false, "k3y!", true);
             station.GetWifiParameter(out uint channel, out string ssid, out bool open, out string key);
@@ -356,7 +356,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T21_StartUpModeAndStatusLights()
+        public void StartUpModeAndStatusLights()
         {
             station.SetStartUpMode(TSStartUpMode.TSSU_Monitoring);
             Assert.Equal(TSStartUpMode.TSSU_Monitoring, station.GetStartUpMode());
@@ -366,7 +366,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T22_DisplayDrawingIsLoggedWithTheText()
+        public void DisplayDrawingIsLoggedWithTheText()
         {
             var text = Encoding.ASCII.GetBytes("HELLO");
             station.ClearDisplay();
@@ -377,7 +377,7 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T23_InstrumentPin()
+        public void InstrumentPin()
         {
             station.SetInstrumentPin("2468");
             station.GetInstrumentPin(out string pin);
@@ -385,13 +385,13 @@ namespace EvreMex.Tests
         }
 
         [Fact]
-        public void T24_TsCapabilities()
+        public void TsCapabilitiesAreHandedOut()
         {
             Assert.NotNull(station.GetTsCapabilities());
         }
 
         [Fact]
-        public void T25_PowerOffDisconnects()
+        public void PowerOffDisconnects()
         {
             station.PowerOff();
             Assert.False(((IGenericDevice)station).IsConnected);
